@@ -204,7 +204,16 @@ namespace J2M
         private void lnkHP_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // 既定のブラウザで開く
-            System.Diagnostics.Process.Start(lnkHP.Text.Substring(lnkHP.LinkArea.Start, lnkHP.LinkArea.Length));
+            string url = lnkHP.Text.Substring(lnkHP.LinkArea.Start, lnkHP.LinkArea.Length);
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                // Mono on Unix does not hand a URL to the desktop's opener, so xdg-open is called.
+                System.Diagnostics.Process.Start("xdg-open", url);
+            }
+            else
+            {
+                System.Diagnostics.Process.Start(url);
+            }
         }
 
         // 変換開始！
