@@ -72,11 +72,15 @@ namespace J2M
             }
 
             // 選択したアイテムをリストから消す
-            while (lstJUGEMxmlFiles.SelectedItems.Count > 0)
+            // The selected positions are taken first and removed from the last one, because Mono
+            // clears the whole selection when an item is removed, and the same file can be listed
+            // twice.
+            int[] selectedIndices = new int[lstJUGEMxmlFiles.SelectedIndices.Count];
+            lstJUGEMxmlFiles.SelectedIndices.CopyTo(selectedIndices, 0);
+            Array.Sort(selectedIndices);
+            for (int i = selectedIndices.Length - 1; i >= 0; i--)
             {
-                // Removing an item also drops it from SelectedItems, so index 0 moves on to the
-                // next selected item until none are left.
-                lstJUGEMxmlFiles.Items.Remove(lstJUGEMxmlFiles.SelectedItems[0].ToString());
+                lstJUGEMxmlFiles.Items.RemoveAt(selectedIndices[i]);
             }
         }
 
