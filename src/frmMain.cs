@@ -72,12 +72,11 @@ namespace J2M
             }
 
             // 選択したアイテムをリストから消す
-            // The selected positions are taken first and removed from the last one, because Mono
-            // clears the whole selection when an item is removed, and the same file can be listed
-            // twice.
+            // The selected positions (in ascending order) are taken first and removed from the last
+            // one, because Mono clears the whole selection when an item is removed, and the same
+            // file can be listed twice.
             int[] selectedIndices = new int[lstJUGEMxmlFiles.SelectedIndices.Count];
             lstJUGEMxmlFiles.SelectedIndices.CopyTo(selectedIndices, 0);
-            Array.Sort(selectedIndices);
             for (int i = selectedIndices.Length - 1; i >= 0; i--)
             {
                 lstJUGEMxmlFiles.Items.RemoveAt(selectedIndices[i]);
