@@ -22,8 +22,10 @@ namespace J2M.Tests
 
         public ListBox List => Get<ListBox>("lstJUGEMxmlFiles");
 
-        public T Get<T>(string name) =>
-            (T)typeof(frmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        public T Get<T>(string name) => Field<T>(Form, name);
+
+        public static T Field<T>(frmMain form, string name) =>
+            (T)typeof(frmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
         // Raises a control's own event the way Windows Forms does, through its protected On... method.
         public static void Raise(Control control, string method, EventArgs args) =>

@@ -29,7 +29,7 @@ namespace J2M.Tests
                 string[] names = { "picTitle", "picIcon", "pictureBox1" };
                 for (int i = 0; i < names.Length; i++)
                 {
-                    images[i] = ((PictureBox)typeof(frmMain).GetField(names[i], BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shown)).Image;
+                    images[i] = MainWindow.Field<PictureBox>(shown, names[i]).Image;
                 }
                 shown.Close();
             };
