@@ -438,6 +438,11 @@ namespace J2M
                     // リストの変換が完了したメッセージボックス
                     MessageBox.Show(this, "変換が完了しました。" + "\n\n" + "ファイル名:" + "\n" + "  " + txtMToutputFilename.Text, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
+                catch (Exception ex)
+                {
+                    // 読み込み・変換・書き出しに失敗したメッセージボックス
+                    MessageBox.Show(this, "変換できませんでした。" + "\n\n" + ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                }
                 finally
                 {
                     // エントリー数の変動バー初期化

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using System.Xml;
 using Xunit;
 
 namespace J2M.Tests
@@ -69,7 +68,7 @@ namespace J2M.Tests
         }
 
         [Fact]
-        public void Convert_of_a_malformed_file_writes_nothing_and_enables_the_controls_again()
+        public void Convert_of_a_malformed_file_shows_an_error_writes_nothing_and_enables_the_controls_again()
         {
             using (var window = new MainWindow())
             {
@@ -78,7 +77,9 @@ namespace J2M.Tests
                 window.Get<TextBox>("txtMToutputFilename").Text = output;
                 Button convert = window.Get<Button>("cmdStartConvert");
 
-                Assert.Throws<XmlException>(() => window.Answering(convert.PerformClick, MainWindow.Press(DialogResult.Yes)));
+                var messages = window.Answering(convert.PerformClick, MainWindow.Press(DialogResult.Yes), MainWindow.Press(DialogResult.OK));
+
+                Assert.StartsWith("変換できませんでした。", messages[1]);
 
                 Assert.False(File.Exists(output));
                 Assert.True(window.Get<GroupBox>("grpJUGEM").Enabled && window.Get<GroupBox>("grpMT").Enabled && convert.Enabled);
