@@ -109,7 +109,7 @@ namespace J2M
             foreach (string file in files)
             {
                 // もし、ファイルが存在するなら...
-                if (System.IO.File.Exists(file))
+                if (File.Exists(file))
                 {
                     // [JUGEM xml ファイルリスト] に追加
                     lstJUGEMxmlFiles.Items.Add(file);
@@ -211,11 +211,11 @@ namespace J2M
             if (Environment.OSVersion.Platform == PlatformID.Unix)
             {
                 // Mono on Unix does not hand a URL to the desktop's opener, so xdg-open is called.
-                System.Diagnostics.Process.Start("xdg-open", url);
+                Process.Start("xdg-open", url);
             }
             else
             {
-                System.Diagnostics.Process.Start(url);
+                Process.Start(url);
             }
         }
 
