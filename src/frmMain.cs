@@ -187,12 +187,12 @@ namespace J2M
         private void lstJUGEMxmlFiles_SelectedIndexChanged(object sender, EventArgs e)
         {
             // もしひとつのアイテムだけが選択されている場合
+            // The move buttons are enabled only for a single selection, because the move
+            // handlers act on SelectedItem alone.
             if (lstJUGEMxmlFiles.SelectedItems.Count == 1)
             {
                 // 「上に移動」「下に移動」ボタンを有効
                 cmdJUGEMup.Enabled = true;
-                // The move buttons are enabled only for a single selection, because the move
-                // handlers act on SelectedItem alone.
                 cmdJUGEMdown.Enabled = true;
             }
             else
